@@ -1,0 +1,35 @@
+using Coruja.Enum;
+
+namespace Coruja.Model
+{
+    public class ConferenciaConfigModel : BaseModel
+    {
+        TipoEmbalagemEnum _tipoEmbalagem;
+
+        public short Id
+        {
+            get { return (short)_tipoEmbalagem; }
+            set
+            {
+                _tipoEmbalagem = (TipoEmbalagemEnum)value;
+                OnPropertyChanged("Id");
+                OnPropertyChanged("TipoEmbalagemEnum");
+            }
+        }
+
+        public TipoEmbalagemEnum TipoEmbalagem
+        {
+            get { return _tipoEmbalagem; }
+            set
+            {
+                _tipoEmbalagem = value;
+                OnPropertyChanged("TipoEmbalagemEnum");
+            }
+        }
+
+        public ConferenciaConfigModel()
+        {
+            TipoEmbalagem = TipoEmbalagemEnum.PorPacote;
+        }
+    }
+}
