@@ -20,6 +20,8 @@ namespace Coruja.Model
 
         public void notifyPropertyChanged(string propertyName)
         {
+            checkIfPropertyNameExists(propertyName);
+
             if (PropertyChanged != null)
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }

@@ -13,7 +13,7 @@ namespace Coruja.Model
             {
                 _tipoEmbalagem = (TipoEmbalagemEnum)value;
                 OnPropertyChanged("Id");
-                OnPropertyChanged("TipoEmbalagemEnum");
+                OnPropertyChanged("TipoEmbalagem");
             }
         }
 
@@ -23,7 +23,7 @@ namespace Coruja.Model
             set
             {
                 _tipoEmbalagem = value;
-                OnPropertyChanged("TipoEmbalagemEnum");
+                OnPropertyChanged("TipoEmbalagem");
             }
         }
 

@@ -114,7 +114,7 @@ namespace Coruja.Model
 
             try
             {
-                entry.InvokeSet("SetPassword", new object[] { newPwd });
+                entry.Invoke("SetPassword", new object[] { newPwd });
                 entry.CommitChanges();
             }
             catch (Exception E)
