@@ -8,14 +8,13 @@ using Xunit;
 
 namespace Coruja.Model.Tests
 {
-    // Sobe o substituto do Active Directory (stubs/ldap) numa porta própria enquanto os testes rodam.
-    public class DiretorioFixture : IDisposable
+    // Sobe o substituto do Active Directory (stubs/ldap) numa porta própria enquanto o teste roda.
+    public class UsuarioADLogarTests : IDisposable
     {
         private readonly Process _servidor;
+        private readonly string _caminho;
 
-        public string Caminho { get; private set; }
-
-        public DiretorioFixture()
+        public UsuarioADLogarTests()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -37,7 +36,7 @@ namespace Coruja.Model.Tests
             _servidor = Process.Start(inicio);
             _servidor.StandardOutput.ReadLine();
 
-            Caminho = "LDAP://127.0.0.1:" + porta + "/dc=coruja,dc=local";
+            _caminho = "LDAP://127.0.0.1:" + porta + "/dc=coruja,dc=local";
         }
 
         public void Dispose()
@@ -45,21 +44,11 @@ namespace Coruja.Model.Tests
             _servidor.Kill();
             _servidor.WaitForExit();
         }
-    }
-
-    public class UsuarioADLogarTests : IClassFixture<DiretorioFixture>
-    {
-        private readonly DiretorioFixture _diretorio;
-
-        public UsuarioADLogarTests(DiretorioFixture diretorio)
-        {
-            _diretorio = diretorio;
-        }
 
         [Fact]
         public void LogarPreencheUsuarioDoDiretorioOuDaErro()
         {
-            var usuario = new UsuarioAD().Logar(_diretorio.Caminho, "joao", "Coruja@2026");
+            var usuario = new UsuarioAD().Logar(_caminho, "joao", "Coruja@2026");
 
             Assert.True(usuario.IsValid, usuario.Erro);
             Assert.Equal("joao", usuario.LogonName);
@@ -68,7 +57,7 @@ namespace Coruja.Model.Tests
             Assert.Equal("João Silva", usuario.DisplayName);
             Assert.Equal("Conferente", usuario.Title);
 
-            var recusado = new UsuarioAD().Logar(_diretorio.Caminho, "joao", "errada");
+            var recusado = new UsuarioAD().Logar(_caminho, "joao", "errada");
 
             Assert.False(recusado.IsValid);
             Assert.False(string.IsNullOrEmpty(recusado.Erro));
