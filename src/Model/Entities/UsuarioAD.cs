@@ -114,7 +114,7 @@ namespace Coruja.Model
 
             try
             {
-                entry.Invoke("SetPassword", new object[] { newPwd });
+                entry.Invoke("ChangePassword", new object[] { pwd, newPwd });
                 entry.CommitChanges();
             }
             catch (Exception E)
