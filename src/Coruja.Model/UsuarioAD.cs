@@ -35,21 +35,21 @@ namespace Coruja.Model
             Erro = erro;
         }
 
-        public UsuarioAD(SearchResult directoryEntry)
+        public UsuarioAD(SearchResult searchResult)
         {
             try
             {
-                Id = directoryEntry.GetProperty("ID");
-                FirstName = directoryEntry.GetProperty("givenName");
-                LastName = directoryEntry.GetProperty("sn");
-                DisplayName = directoryEntry.GetProperty("displayName");
-                Description = directoryEntry.GetProperty("description");
-                UserPrincipalName = directoryEntry.GetProperty("userPrincipalName");
-                LogonName = directoryEntry.GetProperty("sAMAccountName");
-                Title = directoryEntry.GetProperty("title");
-                Department = directoryEntry.GetProperty("department");
-                Company = directoryEntry.GetProperty("company");
-                Manager = directoryEntry.GetProperty("manager");
+                Id = searchResult.GetProperty("ID");
+                FirstName = searchResult.GetProperty("givenName");
+                LastName = searchResult.GetProperty("sn");
+                DisplayName = searchResult.GetProperty("displayName");
+                Description = searchResult.GetProperty("description");
+                UserPrincipalName = searchResult.GetProperty("userPrincipalName");
+                LogonName = searchResult.GetProperty("sAMAccountName");
+                Title = searchResult.GetProperty("title");
+                Department = searchResult.GetProperty("department");
+                Company = searchResult.GetProperty("company");
+                Manager = searchResult.GetProperty("manager");
 
                 IsValid = true;
             }
