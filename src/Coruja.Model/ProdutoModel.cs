@@ -1,4 +1,3 @@
-using Coruja.Enum;
 using System;
 using System.Windows.Media;
 
@@ -186,7 +185,7 @@ namespace Coruja.Model
             {
                 if (QtdeEmbalagem > 0)
                 {
-                    return Convert.ToInt32((QtdeRestante / QtdeEmbalagem));
+                    return QtdeRestante / QtdeEmbalagem;
                 }
                 return QtdeRestante;
 
